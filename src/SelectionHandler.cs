@@ -1,0 +1,67 @@
+using UnityEngine;
+using UnityStandardAssets.Vehicles.Car;
+
+public class SelectionHandler : MonoBehaviour {
+	public GameObject bus1;
+	public GameObject bus2;
+	public GameObject bus3;
+	public GameObject bus4;
+	int currentBus=1;
+	public GameObject leftButton;
+	public GameObject rightButton;
+	void Awak()
+	{
+		
+
+	}
+	// Use this for initialization
+	void Start () {
+		// Selection starts at 1.
+		leftButton.SetActive (false);
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+
+	public void rightButtonClicked()
+	{
+		// Only changes from 1 and 2 drive the animators; the other positions change just the
+		// index.
+		if (currentBus == 1) {
+			bus1.GetComponent<Animator> ().SetBool ("farwordclicked", true);
+			bus2.GetComponent<Animator> ().SetBool ("bus2Farward", true);
+			leftButton.SetActive (true);
+
+		} else if (currentBus == 2) {
+			bus2.GetComponent<Animator> ().SetBool ("bus2Farward", false);
+			bus2.GetComponent<Animator> ().SetBool ("bus2Farwardreverse1", true);
+			bus1.GetComponent<Animator> ().SetBool ("farwordclicked", false);
+			bus1.GetComponent<Animator> ().SetBool ("farwordclickedReversed", true);
+
+		}
+	
+		// Right steps down and wraps, so 1 becomes 4 and 3 becomes 2.
+		if (currentBus == 1) {
+			currentBus = 4;
+		} else {
+			currentBus--;
+		}
+
+
+	
+	}
+	public void LeftButtonClicked()
+	{
+
+		// Left steps up and wraps, so 4 becomes 1.
+		if (currentBus == 4) {
+			currentBus = 1;
+		}  else {
+			currentBus++;
+		}
+
+	}
+}
