@@ -53,10 +53,8 @@ public class PauseMenuScript : MonoBehaviour {
 		// tell them apart.
 		PlayerPrefs.SetInt("tiltEnabled" , 0);
 		
-		// The indicators are crossed: the buttons option shows the steering mark and the steering
-		// option shows the buttons mark.
-		buttonschecked.SetActive(false);
-		steeringchecked.SetActive(true);
+		buttonschecked.SetActive(true);
+		steeringchecked.SetActive(false);
 		tiltchecked.SetActive(false);
 		
 		LeftButton.SetActive(true);
@@ -69,8 +67,8 @@ public class PauseMenuScript : MonoBehaviour {
 	{
 		PlayerPrefs.SetInt("tiltEnabled" , 0);
 		
-		buttonschecked.SetActive(true);
-		steeringchecked.SetActive(false);
+		buttonschecked.SetActive(false);
+		steeringchecked.SetActive(true);
 		tiltchecked.SetActive(false);	
 		
 		LeftButton.SetActive(false);

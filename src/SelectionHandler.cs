@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityStandardAssets.Vehicles.Car;
 
 public class SelectionHandler : MonoBehaviour {
 	public GameObject bus1;
@@ -63,5 +62,17 @@ public class SelectionHandler : MonoBehaviour {
 			currentBus++;
 		}
 
+	}
+
+	public void PlayButtonClicked()
+	{
+		PlayerPrefs.SetInt ("SelectedBus", currentBus);
+
+		// 0 is free mode; in career a stored level index of 0 is Level1.
+		if (PlayerPrefs.GetInt ("ModeSelection") == 0) {
+			Application.LoadLevel ("FreeMode");
+		} else {
+			Application.LoadLevel ("Level" + (PlayerPrefs.GetInt ("CurrentLeve1") + 1));
+		}
 	}
 }

@@ -47,6 +47,14 @@ public class SoomlaIAPScript : MonoBehaviour, IStoreAssets {
 
 
 
+	void Start() {
+		// Hands the catalogue to the store once a launch; later starts leave it as it is.
+		if (!GameConstants.soomlaInit) {
+			SoomlaStore.Initialize(this);
+			GameConstants.soomlaInit = true;
+		}
+	}
+
 	public int GetVersion() {
 		return 0;
 	}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class EndAudiencePositionFinal : MonoBehaviour {
+	public GameObject Passenger;
+
+	public void EnablePassenger()
+	{
+		// Shows the passenger at the final stop.
+		Passenger.SetActive (true);
+	}
+}
