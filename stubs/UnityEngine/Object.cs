@@ -52,9 +52,11 @@ public class Object {
 
 	public static T FindObjectOfType<T>() where T : Component
 	{
-		foreach (GameObject gameObject in GameObject.all)
-			if (gameObject.activeInHierarchy && gameObject.GetComponent<T>() != null)
-				return gameObject.GetComponent<T>();
+		foreach (GameObject gameObject in GameObject.all) {
+			T found = gameObject.GetComponent<T>();
+			if (gameObject.activeInHierarchy && found != null)
+				return found;
+		}
 		return null;
 	}
 }
