@@ -48,17 +48,18 @@ public static class Host {
 			keysDown = pressed;
 			pressed = new HashSet<KeyCode>();
 			List<MonoBehaviour> behaviours = GameObject.all.SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
-			foreach (MonoBehaviour b in behaviours.Where(b => !b.awoken && b.gameObject.activeInHierarchy)) {
-				b.awoken = true;
-				b.Call("Awake");
-			}
+			foreach (MonoBehaviour b in behaviours)
+				if (!b.awoken && b.gameObject.activeInHierarchy) {
+					b.awoken = true;
+					b.Call("Awake");
+				}
 			foreach (MonoBehaviour b in behaviours)
 				if (!b.started && b.enabled && b.gameObject.activeInHierarchy) {
 					b.started = true;
 					b.Call("Start");
 				}
 			foreach (MonoBehaviour b in behaviours)
-				if (b.started && b.enabled && b.gameObject.activeInHierarchy && !b.destroyed)
+				if (b.started && b.enabled && b.gameObject.activeInHierarchy)
 					b.Call("Update");
 			foreach (Scheduled s in scheduled.Where(s => s.time <= time && s.frame <= frameCount).OrderBy(s => s.time).ToList()) {
 				scheduled.Remove(s);
