@@ -7,6 +7,7 @@ public class GameCompleteScript : MonoBehaviour {
 	public Text fuelText;
 	public Text distanceText;
 	public int[] levelWinPrice;
+	int currentFuel;
 	
 	
 	// Use this for initialization
@@ -19,8 +20,7 @@ public class GameCompleteScript : MonoBehaviour {
 			levelWinPrice[i] = (i+1) * 1000;
 		}
 		
-		// Fuel must be credited before distance, since distance is read from the fuel total just
-		// updated.
+		// Fuel must be drawn before distance, since distance is read from this run's fuel.
 		GetLevelWinPrice();
 		GetFuelText();
 		GetDistanceText();
@@ -64,10 +64,7 @@ public class GameCompleteScript : MonoBehaviour {
 	
 	private void GetDistanceText()
 	{
-		int currentFuel = PlayerPrefs.GetInt("FuelUsed");
-		
-		// Distance is 20 per litre of the running fuel total, not of this run, so 15 litres so far
-		// shows 300 Km.
+		// Distance is 20 per litre of this run's fuel, so 15 litres shows 300 Km.
 		int distance = currentFuel * 20;
 		distanceText.text = distance + " Km";
 		
@@ -82,7 +79,7 @@ public class GameCompleteScript : MonoBehaviour {
 	{
 		// The integer overload excludes the upper bound, so a run reports 1 to 19 litres.
 		int rand = Random.Range(1,20);
-		int currentFuel = rand;
+		currentFuel = rand;
 		fuelText.text = rand.ToString() + " Ltr";
 		
 		int totalFuel = PlayerPrefs.GetInt("FuelUsed");

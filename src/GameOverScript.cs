@@ -7,6 +7,7 @@ public class GameOverScript : MonoBehaviour {
 	public Text fuelText;
 	public Text distanceText;
 	public int[] levelFailPrice;
+	int currentFuel;
 	
 	void Start () 
 	{
@@ -18,7 +19,7 @@ public class GameOverScript : MonoBehaviour {
 		}
 		
 		GetLevelFailPrice();
-		// Same order as the win screen: fuel first, then distance derived from the new fuel total.
+		// Same order as the win screen: fuel first, then distance derived from this run's fuel.
 		GetFuelText();
 		GetDistanceText();
 		
@@ -27,10 +28,7 @@ public class GameOverScript : MonoBehaviour {
 		
 	private void GetDistanceText()
 	{
-		int currentFuel = PlayerPrefs.GetInt("FuelUsed");
-		
-		// Uses the accumulated fuel, so the shown distance grows over all runs, e.g. 40 litres
-		// total shows 800 Km.
+		// Distance is 20 per litre of this run's fuel, so 15 litres shows 300 Km.
 		int distance = currentFuel * 20;
 		distanceText.text = distance + " Km";
 		
@@ -44,7 +42,7 @@ public class GameOverScript : MonoBehaviour {
 	private void GetFuelText()
 	{
 		int rand = Random.Range(1,20);
-		int currentFuel = rand;
+		currentFuel = rand;
 		fuelText.text = rand.ToString() + " Ltr";
 		
 		int totalFuel = PlayerPrefs.GetInt("FuelUsed");

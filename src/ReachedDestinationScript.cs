@@ -156,7 +156,7 @@ public class ReachedDestinationScript : MonoBehaviour
 		ParkingCamera.SetActive(false);
 		MainCamera.SetActive(true);
 		// Clearing the tag leaves this object untagged once the camera returns.
-		transform.tag = string.Empty;
+		transform.tag = "Untagged";
 	}
 
 }

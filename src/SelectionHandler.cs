@@ -42,11 +42,11 @@ public class SelectionHandler : MonoBehaviour {
 
 		}
 	
-		// Right steps down and wraps, so 1 becomes 4 and 3 becomes 2.
-		if (currentBus == 1) {
-			currentBus = 4;
+		// Right steps up and wraps, so 1 becomes 2 and 4 becomes 1.
+		if (currentBus == 4) {
+			currentBus = 1;
 		} else {
-			currentBus--;
+			currentBus++;
 		}
 
 
@@ -55,11 +55,11 @@ public class SelectionHandler : MonoBehaviour {
 	public void LeftButtonClicked()
 	{
 
-		// Left steps up and wraps, so 4 becomes 1.
-		if (currentBus == 4) {
-			currentBus = 1;
+		// Left steps down and wraps, so 1 becomes 4.
+		if (currentBus == 1) {
+			currentBus = 4;
 		}  else {
-			currentBus++;
+			currentBus--;
 		}
 
 	}

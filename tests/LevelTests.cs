@@ -59,6 +59,8 @@ public class LevelTests : GameTest {
 	{
 		PlayerPrefs.SetInt("totalLevels", 3);
 		PlayerPrefs.SetInt("UserCash", 500);
+		PlayerPrefs.SetInt("FuelUsed", 40);
+		PlayerPrefs.SetInt("DistanceCoverd", 100);
 		StartLevel("Level3", 2);
 		int shown = AndroidInterstitialClient.shown;
 		ReachTarget();
@@ -75,6 +77,8 @@ public class LevelTests : GameTest {
 		int fuel = int.Parse(complete.fuelText.text.Replace(" Ltr", ""));
 		Assert.InRange(fuel, 1, 19);
 		Assert.Equal(fuel * 20 + " Km", complete.distanceText.text);
+		Assert.Equal(40 + fuel, PlayerPrefs.GetInt("FuelUsed"));
+		Assert.Equal(100 + fuel * 20, PlayerPrefs.GetInt("DistanceCoverd"));
 
 		complete.Next();
 		Assert.Equal(3, PlayerPrefs.GetInt("CurrentLeve1"));
@@ -125,6 +129,8 @@ public class LevelTests : GameTest {
 	[Fact]
 	public void TimeOutFailsAndRestartReloadsTheSameLevel()
 	{
+		PlayerPrefs.SetInt("FuelUsed", 40);
+		PlayerPrefs.SetInt("DistanceCoverd", 100);
 		StartLevel("Level2", 1, 1);
 		Run(1.5f);
 		Assert.True(Named("levelfailedText").GetComponent<Text>().enabled);
@@ -133,6 +139,7 @@ public class LevelTests : GameTest {
 		Assert.Equal("$ 0", gameOver.cashText.text);
 		int fuel = int.Parse(gameOver.fuelText.text.Replace(" Ltr", ""));
 		Assert.Equal(fuel * 20 + " Km", gameOver.distanceText.text);
+		Assert.Equal(100 + fuel * 20, PlayerPrefs.GetInt("DistanceCoverd"));
 
 		Load("Level5");
 		Fail();

@@ -170,9 +170,9 @@ public class MenuTests : GameTest {
 		Run(1);
 		Assert.Equal(stoppedAt, drive.FirstBus.transform.localPosition.x);
 
-		// Right from the first bus wraps to the fourth.
+		// Right from the first bus moves on to the second, as the animators do.
 		selection.PlayButtonClicked();
-		Assert.Equal(4, PlayerPrefs.GetInt("SelectedBus"));
+		Assert.Equal(2, PlayerPrefs.GetInt("SelectedBus"));
 		Assert.Equal("Level3", Application.loadedLevelName);
 	}
 
@@ -183,7 +183,7 @@ public class MenuTests : GameTest {
 		Load("BusSelection");
 		SelectionHandler selection = Find<SelectionHandler>();
 		selection.rightButtonClicked();
-		selection.LeftButtonClicked();
+		selection.rightButtonClicked();
 		selection.LeftButtonClicked();
 		selection.PlayButtonClicked();
 		Assert.Equal(2, PlayerPrefs.GetInt("SelectedBus"));
