@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class  GameConstants : object
+public static class GameConstants
 {
 	/// <summary>
 	/// Static fields live for the whole session across scene loads but are not saved between
