@@ -8,15 +8,12 @@ public class MoveVehiclesScript : MonoBehaviour {
 	public GameObject FourthBus;
 	
 
-	/// <summary>
-	/// Despite the name, true means the buses are still moving.
-	/// </summary>
-	private bool Stop = true;
+	private bool isMoving = true;
 	// Update is called once per frame
 	void Update () 
 	{
 		
-		if (Stop)
+		if (isMoving)
 		{
 			// Each bus drifts 2 units per second on x and z while turning 10 degrees per second;
 			// the first and second turn one way, the third and fourth the other.
@@ -39,7 +36,7 @@ public class MoveVehiclesScript : MonoBehaviour {
 		{
 				
 			print("Stop");
-			Stop = false;
+			isMoving = false;
 		}
 		
 		
