@@ -4,7 +4,7 @@ using UnityEngine.UI;
 
 public class TextAnimation : MonoBehaviour {
 	public string objectiveText;
-	string arr;
+	string shownText;
 	// Use this for initialization
 	void Start () {
 		
@@ -20,9 +20,9 @@ public class TextAnimation : MonoBehaviour {
 	{
 	
 		for (int i = 0; i < objectiveText.Length; i++) {
-			// arr starts as null, and C# joins null to a string as if it were empty.
-			arr = arr + objectiveText [i];
-			GetComponent<Text> ().text = arr;
+			// shownText starts as null, and C# joins null to a string as if it were empty.
+			shownText = shownText + objectiveText [i];
+			GetComponent<Text> ().text = shownText;
 			yield return new WaitForSeconds (0.1f);
 		}
 
