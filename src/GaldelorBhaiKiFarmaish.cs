@@ -66,8 +66,7 @@ public class GaldelorBhaiKiFarmaish : MonoBehaviour {
         // For example, 125 seconds gives "2 : 5".
         int minutes = noOfSeconds / 60;
         int seconds = noOfSeconds - (minutes * 60);
-        string text = minutes + " : " + seconds;
-        return text;
+        return minutes + " : " + seconds;
     }
 
     public void ShowGameOver()

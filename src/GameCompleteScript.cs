@@ -78,9 +78,8 @@ public class GameCompleteScript : MonoBehaviour {
 	private void GetFuelText()
 	{
 		// The integer overload excludes the upper bound, so a run reports 1 to 19 litres.
-		int rand = Random.Range(1,20);
-		currentFuel = rand;
-		fuelText.text = rand.ToString() + " Ltr";
+		currentFuel = Random.Range(1,20);
+		fuelText.text = currentFuel.ToString() + " Ltr";
 		
 		int totalFuel = PlayerPrefs.GetInt("FuelUsed");
 		totalFuel = totalFuel + currentFuel;

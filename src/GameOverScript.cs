@@ -41,9 +41,8 @@ public class GameOverScript : MonoBehaviour {
 	
 	private void GetFuelText()
 	{
-		int rand = Random.Range(1,20);
-		currentFuel = rand;
-		fuelText.text = rand.ToString() + " Ltr";
+		currentFuel = Random.Range(1,20);
+		fuelText.text = currentFuel.ToString() + " Ltr";
 		
 		int totalFuel = PlayerPrefs.GetInt("FuelUsed");
 		totalFuel = totalFuel + currentFuel;
